@@ -258,7 +258,7 @@ namespace _solleTiaLauncher
                         {
                             zip.Save(strFileName);
 
-                            string number = strFileName.Substring(6,3);
+                            string number = strFileName.Substring(8,3);
                             MessageBox.Show( number + "번 슬롯에 설정을 백업 했습니다.");
                         }
                         else

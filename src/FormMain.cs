@@ -446,9 +446,9 @@ namespace _solleTiaLauncher
 
             strBody += "\r\n\r\n" + "- 82노기 로그: " + txtLog.Text;
 
-            SmtpClient sc = new SmtpClient("smtp.gmail.com", 587);
+            SmtpClient sc = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings["SmtpHost"], int.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]));
             sc.UseDefaultCredentials = false;
-            sc.EnableSsl = true;
+            sc.EnableSsl = bool.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpEnableSsl"]);
             sc.DeliveryMethod = SmtpDeliveryMethod.Network;
             sc.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
             sc.SendCompleted += new SendCompletedEventHandler(SendReportCompletedCallback);
@@ -562,7 +562,7 @@ namespace _solleTiaLauncher
             if (bShowLog) SetLog("버전 정보 확인..");
             try
             {
-                _MabiConfig = new MabiEnvironment("http://patchtext.mabinogi.com/patch/patch_kor.txt");
+                _MabiConfig = new MabiEnvironment(System.Configuration.ConfigurationManager.AppSettings["PatchTextUrl"]);
                 if (bShowLog) SetLog("OK");
                 SetControlState(tsslServerVer, _MabiConfig.Version.ToString(), true);
                 tsslLocalVer.Text = _MabiConfig.LocalVersion.ToString();
@@ -1765,6 +1765,7 @@ namespace _solleTiaLauncher
         }
         private void 요리도우미ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            gbMain.Text = "요리 도우미";
             this.ShowChildForm(_frmCook);
         }
         private void 이보나평판용프잼악보ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -32,11 +32,19 @@ namespace _solleTiaLauncher
         private RadioButton rdoFullword;
         private RadioButton rdoInitial;
         List<ST_QUIZ_FORMAT> QUIZ = new List<ST_QUIZ_FORMAT>();
+        QUIZ_TYPE _quizType = QUIZ_TYPE.OX;
+        string _strQuizFile = "QuizDB_OX.xml";
         private System.ComponentModel.IContainer components = null;
 
         public FormQuizOX()
         {
             InitializeComponent();
+        }
+
+        public FormQuizOX(QUIZ_TYPE quizType, string strQuizFile) : this()
+        {
+            _quizType = quizType;
+            _strQuizFile = strQuizFile;
         }
 
         private void txtQuestion_TextChanged(object sender, EventArgs e)
@@ -206,7 +214,7 @@ namespace _solleTiaLauncher
                 StreamReader stream;
                 try
                 {
-                    stream = new StreamReader("QuizDB_OX.xml");
+                    stream = new StreamReader(_strQuizFile);
                 }
                 catch
                 {
@@ -231,7 +239,7 @@ namespace _solleTiaLauncher
                         struc.ANSWER = spl[1].Trim();
 
                         // 잘못된 문제등 체크하기
-                        if (string.IsNullOrEmpty(struc.ANSWER) || (!"O".Equals(struc.ANSWER) && !"X".Equals(struc.ANSWER))) // 빈정답은 없어야 한다.
+                        if (_quizType == QUIZ_TYPE.OX && (string.IsNullOrEmpty(struc.ANSWER) || (!"O".Equals(struc.ANSWER) && !"X".Equals(struc.ANSWER)))) // 빈정답은 없어야 한다.
                         {
                             // A line whose answer is neither O nor X is reported but still added.
                             MessageBox.Show("문제DB에 오류가 발견 되었습니다:\r\n\r\n발견된 문제: " + quiz);
