@@ -74,9 +74,12 @@ namespace solleTiaLauncher.Tests
             Get<ToolStripMenuItem>(frmMain, item).PerformClick();
         }
 
-        public static void Click(object form, string button)
+        /// <summary>
+        /// A click on a button or a check box (which it toggles), as the mouse gives it.
+        /// </summary>
+        public static void Click(object form, string control)
         {
-            Get<Button>(form, button).PerformClick();
+            typeof(Control).GetMethod("OnClick", All).Invoke(Get<Control>(form, control), new object[] { EventArgs.Empty });
         }
 
         public static void Type(object form, string textBox, string text)
@@ -100,8 +103,29 @@ namespace solleTiaLauncher.Tests
         /// </summary>
         public static List<string> Answer(Action action, params string[] inputs)
         {
+            return Answer(action, new List<string>(), new Queue<string>(inputs));
+        }
+
+        /// <summary>
+        /// Pumps the message loop until done(texts of the MessageBoxes answered so far) or the
+        /// timeout, and returns those texts.
+        /// </summary>
+        public static List<string> WaitFor(Func<List<string>, bool> done, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             List<string> texts = new List<string>();
-            Queue<string> queue = new Queue<string>(inputs);
+            return Answer(() =>
+            {
+                while (!done(texts) && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }, texts, new Queue<string>());
+        }
+
+        private static List<string> Answer(Action action, List<string> texts, Queue<string> inputs)
+        {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -109,7 +133,7 @@ namespace solleTiaLauncher.Tests
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", All);
                     if (text != null) texts.Add((string)text.GetValue(form));
-                    else form.Controls.OfType<TextBox>().First().Text = queue.Dequeue();
+                    else form.Controls.OfType<TextBox>().First().Text = inputs.Dequeue();
                     form.DialogResult = DialogResult.OK;
                 }
             };
@@ -124,23 +148,6 @@ namespace solleTiaLauncher.Tests
                 timer.Dispose();
             }
             return texts;
-        }
-
-        /// <summary>
-        /// Pumps the message loop until done() or the timeout; MessageBoxes on the way are
-        /// answered and their texts returned.
-        /// </summary>
-        public static List<string> WaitFor(Func<bool> done, int seconds = 20)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            return Answer(() =>
-            {
-                while (!done() && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-            });
         }
 
         /// <summary>
