@@ -25,12 +25,17 @@ python3 scripts/set-appsettings.py "$OUT/solleTiaLauncher.exe.config" \
     "PatchTextUrl=http://127.0.0.1:$PATCH_PORT/patch/patch_kor.txt" \
     SmtpHost=127.0.0.1 "SmtpPort=$SMTP_PORT" SmtpEnableSsl=false
 
-# The installed game: a folder registered as HKCU\SOFTWARE\Nexon\Mabinogi, unless one is.
+# The installed game: a folder registered as HKCU\SOFTWARE\Nexon\Mabinogi with two settings
+# values, unless one is, and its two settings files under the Personal folder ($HOME).
 REG=$HOME/.mono/registry/CurrentUser/software/nexon/mabinogi
 if [ ! -f "$REG/values.xml" ]; then
     mkdir -p "$OUT/Mabinogi" "$REG"
-    printf '<values>\n<value name="" type="string">%s</value>\n</values>\n' "$OUT/Mabinogi" > "$REG/values.xml"
+    printf '<values>\n<value name="" type="string">%s</value>\n<value name="WindowMode" type="string">1</value>\n<value name="Resolution" type="string">1024x768</value>\n</values>\n' "$OUT/Mabinogi" > "$REG/values.xml"
 fi
+mkdir -p "$HOME/마비노기/설정"
+for f in custom.alarm custom.keyboard; do
+    [ -e "$HOME/마비노기/설정/$f" ] || echo "$f placeholder" > "$HOME/마비노기/설정/$f"
+done
 
 # LC_CTYPE gives the Korean ANSI code page (Encoding.Default is euc-kr, as on Korean Windows).
 # LANG=C keeps Mono's invariant collation: its ko-KR one ignores the lone consonants (ㄱ, ㄴ, ...)

@@ -1,7 +1,7 @@
 # Stand-in for the report mail server (smtp.gmail.com): a plain SMTP server on 127.0.0.1 that writes each message it receives as an .eml file.
 """Usage: python3 smtp_server.py PORT MAIL_FOLDER
 
-Takes EHLO/HELO, MAIL FROM, RCPT TO, DATA, RSET, NOOP and QUIT, offers no AUTH and no TLS,
+Takes EHLO/HELO, MAIL FROM, RCPT TO, DATA and QUIT, offers no AUTH and no TLS,
 and keeps running until it is stopped. Standard library only.
 """
 import os
@@ -50,11 +50,6 @@ class SmtpHandler(socketserver.StreamRequestHandler):
                 self.save(sender, recipients, b''.join(data))
                 sender, recipients = None, []
                 self.reply('250 OK message saved')
-            elif verb == 'RSET':
-                sender, recipients = None, []
-                self.reply('250 OK')
-            elif verb == 'NOOP':
-                self.reply('250 OK')
             elif verb == 'QUIT':
                 self.reply('221 Bye')
                 return
