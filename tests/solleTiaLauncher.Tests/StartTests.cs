@@ -51,17 +51,16 @@ namespace solleTiaLauncher.Tests
         [Fact]
         public void LaterStart_AsksTheRunPassword_RightAnswerLoadsTheAccounts()
         {
-            TestApp.FirstStart();
-            FormMain frmMain = new FormMain(new string[0]);
+            FormMain frmMain = null;
+            TestApp.Answer(() => frmMain = TestApp.Start((f, ini) =>
+            {
+                ini.SetIniValue("C", "U", f.AESEncrypt256("run pw"));
+                ini.SetIniValue("C", "T", f.AESEncrypt256("1"));
+                for (int k = 1; k <= 5; k++)
+                    ini.SetIniValue("0", k.ToString(), f.AESEncrypt256(k == 1 ? "mabi01" : ""));
+            }), "run pw");
             using (frmMain)
             {
-                iniUtil ini = new iniUtil(Config.INI_PATH);
-                ini.SetIniValue("C", "U", frmMain.AESEncrypt256("run pw"));
-                ini.SetIniValue("C", "T", frmMain.AESEncrypt256("1"));
-                string[] account = { "mabi01", "pw1", "", "1", "0" };
-                for (int k = 0; k < 5; k++)
-                    ini.SetIniValue("0", (k + 1).ToString(), frmMain.AESEncrypt256(account[k]));
-                TestApp.Answer(() => frmMain.Show(), "run pw");
                 Assert.Contains("OK => 1개의 아이디 정보 로딩됨.", TestApp.Log(frmMain));
             }
         }
