@@ -61,7 +61,7 @@ namespace _solleTiaLauncher
 
             foreach (FileInfo f in fi)
             {
-                using (var z = ZipFile.Read(f.Name))
+                using (var z = ZipFile.Read(f.FullName))
                 {
                     // Reverses the save-side trick: the comment string holds the ANSI bytes as
                     // IBM437 characters, so re-encoding with IBM437 gives back those bytes, and
@@ -109,22 +109,32 @@ namespace _solleTiaLauncher
         }
 
         /// <summary>
-        /// Writes every line of the ini back under the game's registry key except the section
-        /// header, splitting each line at its first '='. Values go back as strings, because the
-        /// backup stored ToString() text.
+        /// Writes every line of the category's section back under the game's registry key,
+        /// splitting each line at its first '='. The "KIND" section beside it names the binary
+        /// (Base64 text), DWORD and QWORD values; the others, and every value of a backup without
+        /// that section, go back as strings.
         /// </summary>
         void SetKeys(string iniFile, string category)
         {
             string[] lines = File.ReadAllLines(iniFile, Encoding.Default);
+            iniUtil iu = new iniUtil(iniFile);
             // CreateSubKey opens the key, or creates it if it is absent, so restore works on a
             // machine without the key.
-            RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Nexon\\Mabinogi");
+            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Nexon\\Mabinogi"))
             foreach (string line in lines)
             {
+                if (line.Equals("[" + category + "KIND]")) break;
                 if (!line.Equals("[" + category + "]"))
                 {
                     int len = line.IndexOf("=");
-                    rk.SetValue(line.Substring(0, len), line.Substring(len + 1, line.Length - (len + 1)));
+                    string name = line.Substring(0, len), text = line.Substring(len + 1, line.Length - (len + 1));
+                    switch (iu.GetIniValue(category + "KIND", name))
+                    {
+                        case "Binary": rk.SetValue(name, Convert.FromBase64String(text), RegistryValueKind.Binary); break;
+                        case "DWord": rk.SetValue(name, int.Parse(text), RegistryValueKind.DWord); break;
+                        case "QWord": rk.SetValue(name, long.Parse(text), RegistryValueKind.QWord); break;
+                        default: rk.SetValue(name, text); break;
+                    }
                 }
             }
         }
@@ -210,6 +220,7 @@ namespace _solleTiaLauncher
                         //레지스트리 백업
                         string strResgistryFileName = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\solletiaRegBackup.tmp";
 
+                        File.WriteAllText(strResgistryFileName, string.Empty);
                         iniUtil iu = new iniUtil(strResgistryFileName);
                         string category = "REGBACKUP";
 
@@ -236,8 +247,10 @@ namespace _solleTiaLauncher
                                     continue;
                                 }
 
-                                iu.SetIniValue(category, item, value.ToString());
+                                iu.SetIniValue(category, item, value is byte[] ? Convert.ToBase64String((byte[])value) : value.ToString());
+                                iu.SetIniValue(category + "KIND", item, rk.GetValueKind(item).ToString());
                             }
+                            rk.Close();
                             encodeBytes = System.Text.Encoding.Default.GetBytes(string.Format("solletiaRegBackup.ini"));
                             strEncoding = System.Text.Encoding.GetEncoding("IBM437").GetString(encodeBytes);
                             zip.AddEntry(strEncoding, File.ReadAllBytes(strResgistryFileName));
@@ -256,7 +269,7 @@ namespace _solleTiaLauncher
                         string strFileName = GetBackupFileName();                        
                         if (strFileName.Length > 0)
                         {
-                            zip.Save(strFileName);
+                            zip.Save(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\" + strFileName);
 
                             string number = strFileName.Substring(8,3);
                             MessageBox.Show( number + "번 슬롯에 설정을 백업 했습니다.");
@@ -290,7 +303,7 @@ namespace _solleTiaLauncher
             {
                 if (cboSelectBackup.SelectedIndex >= 0)
                 {
-                    using (var z = ZipFile.Read((cboSelectBackup.SelectedItem as ComboboxItem).Value.ToString()))
+                    using (var z = ZipFile.Read(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\" + (cboSelectBackup.SelectedItem as ComboboxItem).Value.ToString()))
                     {
                         byte[] bs = System.Text.Encoding.GetEncoding("IBM437").GetBytes(z.Comment);
                         String value = System.Text.Encoding.Default.GetString(bs);
@@ -410,6 +423,7 @@ namespace _solleTiaLauncher
                         {
                             iniUtil iu = new iniUtil(szResgistryFileName);
                             SetKeys(szResgistryFileName, "REGBACKUP");
+                            File.Delete(szResgistryFileName);
                         }
 
                         _frmMain.SetLog("백업파일 복구 완료.\r\n");

@@ -31,7 +31,7 @@ namespace _solleTiaLauncher
             try
             {
                 DataSet retDs = new DataSet();
-                retDs.ReadXml("fishingFish.xml");
+                retDs.ReadXml(Config.MAIN_PATH + "\\fishingFish.xml");
                 return retDs;
             }
             catch
@@ -52,7 +52,7 @@ namespace _solleTiaLauncher
             try
             {
                 DataSet retDs = new DataSet();
-                retDs.ReadXml("fishingSpot.xml");
+                retDs.ReadXml(Config.MAIN_PATH + "\\fishingSpot.xml");
                 return retDs;
             }
             catch
@@ -345,7 +345,7 @@ namespace _solleTiaLauncher
 
             // A name already listed is not appended again; the call still returns true and leaves
             // the input as typed.
-            if (this.rtxtFishName.Text.IndexOf(inputFishName) < 0)
+            if (!this.rtxtFishName.Text.Split(new string[] { ", " }, StringSplitOptions.None).Contains(inputFishName))
             {
                 // Each entry is written as "name, " with the name in blue; the search buttons
                 // split on that ", ".
@@ -474,7 +474,7 @@ namespace _solleTiaLauncher
         private void SearchFishingSpot(List<string> arrSearchList)
         {
             List<ST_SPOT_RANK> arrSpotRank = new List<ST_SPOT_RANK>();
-            foreach (string sSearchT in arrSearchList)
+            foreach (string sSearchT in arrSearchList.ToList())
             {
                 DataRow[] drs = dtFishingSpot.Select("Fish LIKE '%;" + EscapeLikeValue(sSearchT) + ";%'");
 
@@ -490,6 +490,7 @@ namespace _solleTiaLauncher
                 {
                     if (!String.IsNullOrEmpty(MissingFish)) MissingFish += ", ";
                     MissingFish += sSearchT;
+                    arrSearchList.Remove(sSearchT);
                 }
             }
 

@@ -115,6 +115,7 @@ namespace _solleTiaLauncher
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
 
             return dialogResult;
         }
@@ -338,7 +339,7 @@ namespace _solleTiaLauncher
                 }
                 else
                 {
-                    File.Delete(strLoginFilePath);
+                    new iniUtil(strLoginFilePath).SetIniValue("C", "T", AESEncrypt256("0"));
                 }
                 SetLog("아이디 정보 저장 완료.\r\n");
             }
@@ -393,9 +394,9 @@ namespace _solleTiaLauncher
             List<string> arrAttachFile = new List<string>();
 
             #region Make & Attach Image file
+            System.Drawing.Size oSizeBak = wbMain.Size;
             try
             {
-                System.Drawing.Size oSizeBak = wbMain.Size;
                 System.Drawing.Size? size = null;
 
                 HTMLDocument htmlDoc = wbMain.Document.DomDocument as HTMLDocument;
@@ -425,6 +426,7 @@ namespace _solleTiaLauncher
             }
             catch (Exception ex)
             {
+                wbMain.Size = oSizeBak;
                 strBody += "\r\n\r\n" + "이미지 첨부 실패: " + ex.Message;
             }
             #endregion
@@ -451,12 +453,12 @@ namespace _solleTiaLauncher
             sc.EnableSsl = bool.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpEnableSsl"]);
             sc.DeliveryMethod = SmtpDeliveryMethod.Network;
             sc.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
-            sc.SendCompleted += new SendCompletedEventHandler(SendReportCompletedCallback);
 
             #region instantiate a new instance of MailMessage
             MailAddress mFrom = new MailAddress(strSenderEmail, "solletia", System.Text.Encoding.UTF8);
             MailAddress mTo = new MailAddress("report@mail.example");
             MailMessage mm = new MailMessage(mFrom, mTo);
+            sc.SendCompleted += (s, e) => { mm.Dispose(); SendReportCompletedCallback(s, e); };
 
             //set the content 
             mm.Body = "82노기 버그리포팅:";
@@ -872,7 +874,7 @@ namespace _solleTiaLauncher
             {
                 iniUtil iniFile = new iniUtil(Config.INI_PATH);
                 #region Cteate new accout ini file
-                if (!System.IO.File.Exists(Config.INI_PATH))
+                if (!System.IO.File.Exists(Config.INI_PATH) || iniFile.GetIniValue("C", "U").Length == 0)
                 {
                     bool bInputPass = false;
                     string strInput1 = "";
@@ -1021,7 +1023,7 @@ namespace _solleTiaLauncher
             {
                 txtInputCaptcha.Text = string.Empty;
                 int nLeft = pnlMain.Location.X + 50;
-                int nTop = pnlMain.Location.X + 40;
+                int nTop = pnlMain.Location.Y + 40;
                 pnlCaptcha.Location = new Point(nLeft, nTop);
                 pnlCaptcha.Visible = true;
                 txtInputCaptcha.Focus();
@@ -1038,7 +1040,7 @@ namespace _solleTiaLauncher
             {
                 txtInputNaverCaptcha.Text = string.Empty;
                 int nLeft = pnlMain.Location.X + 50;
-                int nTop = pnlMain.Location.X + 40;
+                int nTop = pnlMain.Location.Y + 40;
                 pnlNaverCaptcha.Location = new Point(nLeft, nTop);
                 pnlNaverCaptcha.Visible = true;
                 txtInputNaverCaptcha.Focus();
@@ -1067,7 +1069,7 @@ namespace _solleTiaLauncher
             {
                 txtInputOtp.Text = string.Empty;
                 int nLeft = pnlMain.Location.X + 50;
-                int nTop = pnlMain.Location.X + 40;
+                int nTop = pnlMain.Location.Y + 40;
                 pnlOtp.Location = new Point(nLeft, nTop);
                 pnlOtp.Visible = true;
                 txtInputOtp.Focus();
@@ -1686,6 +1688,7 @@ namespace _solleTiaLauncher
                 RegistryKey MyReg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Nexon\Mabinogi");
                 Object obj = MyReg.GetValue("");
                 string strMabiPath = obj.ToString();
+                MyReg.Close();
                 RegistryKey upperReg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Nexon", true);
                 try
                 {
@@ -1697,6 +1700,7 @@ namespace _solleTiaLauncher
                 try
                 {
                     RegistryKey newReg = upperReg.CreateSubKey("Mabinogi_naver");
+                    newReg.Close();
                     newReg = upperReg.OpenSubKey("Mabinogi_naver", true);
                     newReg.SetValue("", strMabiPath);
                     newReg.Close();
@@ -1706,6 +1710,7 @@ namespace _solleTiaLauncher
                 {
                     MessageBox.Show(ex.Message);
                 }
+                upperReg.Close();
             }
             catch (Exception ex)
             {

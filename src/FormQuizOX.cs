@@ -119,25 +119,25 @@ namespace _solleTiaLauncher
                     int strLen = QUIZ[idx].HINT.Length;
                     // The four ending checks are independent and apply the same style, so a text
                     // matching more than one is still styled once.
-                    if (QUIZ[idx].HINT.Substring(strLen - 2, 2).Equals("없다"))
+                    if (QUIZ[idx].HINT.EndsWith("없다", StringComparison.Ordinal))
                     {
                         grdResult.Rows[rowIdx].DefaultCellStyle.Font = new Font("Fixsys", 9F, FontStyle.Bold);
                         grdResult.Rows[rowIdx].DefaultCellStyle.ForeColor = Color.DarkBlue;
                     }
 
-                    if (QUIZ[idx].HINT.Substring(strLen - 2, 2).Equals("않다"))
+                    if (QUIZ[idx].HINT.EndsWith("않다", StringComparison.Ordinal))
                     {
                         grdResult.Rows[rowIdx].DefaultCellStyle.Font = new Font("Fixsys", 9F, FontStyle.Bold);
                         grdResult.Rows[rowIdx].DefaultCellStyle.ForeColor = Color.DarkBlue;
                     }
 
-                    if (QUIZ[idx].HINT.Substring(strLen - 3, 3).Equals("아니다"))
+                    if (QUIZ[idx].HINT.EndsWith("아니다", StringComparison.Ordinal))
                     {
                         grdResult.Rows[rowIdx].DefaultCellStyle.Font = new Font("Fixsys", 9F, FontStyle.Bold);
                         grdResult.Rows[rowIdx].DefaultCellStyle.ForeColor = Color.DarkBlue;
                     }
 
-                    if (QUIZ[idx].HINT.Substring(strLen - 3, 3).Equals("않는다"))
+                    if (QUIZ[idx].HINT.EndsWith("않는다", StringComparison.Ordinal))
                     {
                         grdResult.Rows[rowIdx].DefaultCellStyle.Font = new Font("Fixsys", 9F, FontStyle.Bold);
                         grdResult.Rows[rowIdx].DefaultCellStyle.ForeColor = Color.DarkBlue;
@@ -214,7 +214,7 @@ namespace _solleTiaLauncher
                 StreamReader stream;
                 try
                 {
-                    stream = new StreamReader(_strQuizFile);
+                    stream = new StreamReader(Config.MAIN_PATH + "\\" + _strQuizFile);
                 }
                 catch
                 {

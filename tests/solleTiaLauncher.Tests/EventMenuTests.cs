@@ -50,6 +50,8 @@ namespace solleTiaLauncher.Tests
                 Assert.Equal("제로 말판 룰렛 도우미", frmRoulette.Text);
                 Assert.Equal(new[] { "말판에서 가장 먼저 도착하는 칸|출발", "말판 한 바퀴를 돌면 받는 상자|보상상자" }, Search(frmRoulette, "ㅁㅍ"));
                 Assert.Equal(Color.Lime, TestApp.Get<DataGridView>(frmRoulette, "grdResult").Rows[0].DefaultCellStyle.BackColor);
+                // A two-letter question is shown too.
+                Assert.Equal(new[] { "휴식|한 번 쉬기" }, Search(frmRoulette, "ㅎㅅ"));
             }
         }
 

@@ -66,12 +66,13 @@ namespace solleTiaLauncher.Tests
                 ListBox lbResult = TestApp.Get<ListBox>(frmFishing, "lbResult");
                 Assert.Equal(new[] { "가물치", "갈치", "고등어", "광어" }, lbResult.Items.Cast<System.Data.DataRowView>().Select(r => r["Name"].ToString()).OrderBy(n => n));
 
-                foreach (string fish in new[] { "붕어", "상어", "송어", "가물치", "고등어" })
+                // 송어 is part of the name 무지개송어, and still a fish of its own.
+                foreach (string fish in new[] { "붕어", "상어", "무지개송어", "송어", "가물치", "고등어" })
                 {
                     txtInput.Text = fish;
                     TestApp.Call(frmFishing, "txtInputFishName_KeyUp", txtInput, new KeyEventArgs(Keys.Enter));
                 }
-                Assert.Equal("붕어, 송어, 가물치, 고등어, ", TestApp.Get<RichTextBox>(frmFishing, "rtxtFishName").Text);
+                Assert.Equal("붕어, 무지개송어, 송어, 가물치, 고등어, ", TestApp.Get<RichTextBox>(frmFishing, "rtxtFishName").Text);
 
                 TestApp.Click(frmFishing, "btnFindFishingSpot");
                 Assert.StartsWith("-1순위: 던바튼 호수(3): 붕어, 송어, 가물치\r\n-2순위: ", TestApp.Get<RichTextBox>(frmFishing, "rtxtFishingSpot").Text);

@@ -60,6 +60,9 @@ namespace solleTiaLauncher.Tests
                 TestApp.Click(frmAccount, "btnDelete");
                 Assert.Empty(Config.ACCOUNT_LIST);
                 Assert.Empty(frmMain._frmRunMabi.cboSelectId4Run.Items);
+                // The run password stays when the last account goes.
+                Assert.Equal("0", frmMain.AESDecrypt256(ini.GetIniValue("C", "T")));
+                Assert.NotEqual("", ini.GetIniValue("C", "U"));
             }
         }
 
@@ -73,31 +76,48 @@ namespace solleTiaLauncher.Tests
             File.WriteAllText(Path.Combine(settings, "설정", "custom.alarm"), "alarm");
             File.WriteAllText(Path.Combine(settings, "설정", "custom.keyboard"), "keyboard");
 
-            using (FormMain frmMain = TestApp.Start())
+            // Started from a shortcut whose working folder is another one.
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try
             {
-                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Nexon\Mabinogi").SetValue("Resolution", "1024x768");
-                TestApp.Menu(frmMain, "설정백업ToolStripMenuItem");
-                FormBackup frmBackup = frmMain._frmBackup;
-                Assert.Equal(new[] { "백업 메모를 입력해 주십시오." }, TestApp.Answer(() => TestApp.Click(frmBackup, "btnBackup")));
-                TestApp.Type(frmBackup, "txtNewBackupMemo", "첫 백업");
-                Assert.Equal(new[] { "001번 슬롯에 설정을 백업 했습니다." }, TestApp.Answer(() => TestApp.Click(frmBackup, "btnBackup")));
+                FormMain frmMain = null;
+                TestApp.Answer(() => frmMain = TestApp.Start());
+                using (frmMain)
+                {
+                    RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Nexon\Mabinogi");
+                    key.SetValue("Resolution", "1024x768");
+                    key.SetValue("Gamma", 7);
+                    key.SetValue("Layout", new byte[] { 1, 2, 3 });
+                    TestApp.Menu(frmMain, "설정백업ToolStripMenuItem");
+                    FormBackup frmBackup = frmMain._frmBackup;
+                    Assert.Equal(new[] { "백업 메모를 입력해 주십시오." }, TestApp.Answer(() => TestApp.Click(frmBackup, "btnBackup")));
+                    TestApp.Type(frmBackup, "txtNewBackupMemo", "첫 백업");
+                    Assert.Equal(new[] { "001번 슬롯에 설정을 백업 했습니다." }, TestApp.Answer(() => TestApp.Click(frmBackup, "btnBackup")));
 
-                ComboBox cboSelectBackup = TestApp.Get<ComboBox>(frmBackup, "cboSelectBackup");
-                TestApp.Call(frmBackup, "cboSelectBackup_DropDown", cboSelectBackup, System.EventArgs.Empty);
-                Assert.Equal("001 첫 백업", cboSelectBackup.Items.Cast<object>().Single().ToString());
-                cboSelectBackup.SelectedIndex = 0;
-                Assert.Equal("첫 백업", TestApp.Get<TextBox>(frmBackup, "txtBackupMemo").Text);
+                    ComboBox cboSelectBackup = TestApp.Get<ComboBox>(frmBackup, "cboSelectBackup");
+                    TestApp.Call(frmBackup, "cboSelectBackup_DropDown", cboSelectBackup, System.EventArgs.Empty);
+                    Assert.Equal("001 첫 백업", cboSelectBackup.Items.Cast<object>().Single().ToString());
+                    cboSelectBackup.SelectedIndex = 0;
+                    Assert.Equal("첫 백업", TestApp.Get<TextBox>(frmBackup, "txtBackupMemo").Text);
 
-                File.WriteAllText(Path.Combine(settings, "설정", "custom.alarm"), "changed");
-                File.Delete(Path.Combine(settings, "그림대화", "대화.txt"));
-                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Nexon\Mabinogi").SetValue("Resolution", "800x600");
-                Assert.Equal(new[] { "백업 파일이 복구 되었습니다." }, TestApp.Answer(() => TestApp.Click(frmBackup, "btnRestoreBackup")));
-                Assert.Equal("alarm", File.ReadAllText(Path.Combine(settings, "설정", "custom.alarm")));
-                Assert.Equal("그림", File.ReadAllText(Path.Combine(settings, "그림대화", "대화.txt")));
-                Assert.Equal("1024x768", Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Nexon\Mabinogi").GetValue("Resolution"));
+                    File.WriteAllText(Path.Combine(settings, "설정", "custom.alarm"), "changed");
+                    File.Delete(Path.Combine(settings, "그림대화", "대화.txt"));
+                    key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Nexon\Mabinogi");
+                    key.SetValue("Resolution", "800x600");
+                    key.SetValue("Gamma", "0");
+                    Assert.Equal(new[] { "백업 파일이 복구 되었습니다." }, TestApp.Answer(() => TestApp.Click(frmBackup, "btnRestoreBackup")));
+                    Assert.Equal("alarm", File.ReadAllText(Path.Combine(settings, "설정", "custom.alarm")));
+                    Assert.Equal("그림", File.ReadAllText(Path.Combine(settings, "그림대화", "대화.txt")));
+                    Assert.Equal(new object[] { "1024x768", 7, new byte[] { 1, 2, 3 } }, new[] { "Resolution", "Gamma", "Layout" }.Select(name => Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Nexon\Mabinogi").GetValue(name)));
 
-                TestApp.Answer(() => TestApp.Click(frmBackup, "btnDeleteBackup"));
-                Assert.False(File.Exists(Path.Combine(Config.MAIN_PATH, "solletia001.82b")));
+                    TestApp.Answer(() => TestApp.Click(frmBackup, "btnDeleteBackup"));
+                    Assert.False(File.Exists(Path.Combine(Config.MAIN_PATH, "solletia001.82b")));
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
             }
         }
 

@@ -49,6 +49,19 @@ namespace solleTiaLauncher.Tests
         }
 
         [Fact]
+        public void Start_WithAnIniWithoutRunPassword_SetsOneFirst()
+        {
+            TestApp.FirstStart();
+            FormMain frmMain = new FormMain(new string[0]);
+            new iniUtil(Config.INI_PATH).SetIniValue("H", "HideAll", frmMain.AESEncrypt256("1"));
+            using (frmMain)
+            {
+                TestApp.Answer(() => frmMain.Show(), "pw 2", "pw 2");
+                Assert.Equal("pw 2", frmMain.AESDecrypt256(new iniUtil(Config.INI_PATH).GetIniValue("C", "U")));
+            }
+        }
+
+        [Fact]
         public void LaterStart_AsksTheRunPassword_RightAnswerLoadsTheAccounts()
         {
             FormMain frmMain = null;
