@@ -77,7 +77,7 @@ namespace _solleTiaLauncher
             this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
             this.tsslHotkey = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tsslAdmiin = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslAdmin = new System.Windows.Forms.ToolStripStatusLabel();
             this.tmrMain = new System.Windows.Forms.Timer(this.components);
             this.btnWbMax = new System.Windows.Forms.Button();
             this.btnWbTest = new System.Windows.Forms.Button();
@@ -569,7 +569,7 @@ namespace _solleTiaLauncher
             this.toolStripStatusLabel2,
             this.tsslHotkey,
             this.toolStripStatusLabel5,
-            this.tsslAdmiin});
+            this.tsslAdmin});
             this.statusStrip1.Location = new System.Drawing.Point(0, 447);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(1145, 25);
@@ -620,11 +620,11 @@ namespace _solleTiaLauncher
             this.toolStripStatusLabel5.Size = new System.Drawing.Size(11, 20);
             this.toolStripStatusLabel5.Text = " ";
             // 
-            // tsslAdmiin
+            // tsslAdmin
             // 
-            this.tsslAdmiin.Name = "tsslAdmiin";
-            this.tsslAdmiin.Size = new System.Drawing.Size(67, 20);
-            this.tsslAdmiin.Text = "관리자권한";
+            this.tsslAdmin.Name = "tsslAdmin";
+            this.tsslAdmin.Size = new System.Drawing.Size(67, 20);
+            this.tsslAdmin.Text = "관리자권한";
             // 
             // tmrMain
             // 
@@ -826,7 +826,7 @@ namespace _solleTiaLauncher
         private System.Windows.Forms.ToolStripMenuItem 마비노기홈페이지ToolStripMenuItem;
         private System.Windows.Forms.Timer tmrMain;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel5;
-        private System.Windows.Forms.ToolStripStatusLabel tsslAdmiin;
+        private System.Windows.Forms.ToolStripStatusLabel tsslAdmin;
         private System.Windows.Forms.ToolStripMenuItem 수집일기도우미ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 낚시일기ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 평판작업도우미ToolStripMenuItem;

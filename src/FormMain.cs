@@ -30,7 +30,7 @@ namespace _solleTiaLauncher
         internal FormControlWindow _frmControlWindow = null;
         internal FormCook _frmCook = null;
         internal FormEventHalloSub _frmEventHalloween = null;
-        internal FormEventRoulette _frmEventRoullette = null;
+        internal FormEventRoulette _frmEventRoulette = null;
         internal FormFishing _frmFishing = null;
         internal FormHotkey _frmHotkey = null;
         internal FormQuizOX _frmQuizOX = null;
@@ -817,14 +817,14 @@ namespace _solleTiaLauncher
             #region Check admin
             if (Program.IsAdministrator())
             {
-                this.tsslAdmiin.Text = "관리자권한";
-                this.tsslAdmiin.BackColor = System.Drawing.Color.Lime;
+                this.tsslAdmin.Text = "관리자권한";
+                this.tsslAdmin.BackColor = System.Drawing.Color.Lime;
                 this.SetLog("실행권한 확인: 관리자\r\n");
             }
             else
             {
-                this.tsslAdmiin.Text = "관리자권한없음";
-                this.tsslAdmiin.BackColor = System.Drawing.Color.Salmon;
+                this.tsslAdmin.Text = "관리자권한없음";
+                this.tsslAdmin.BackColor = System.Drawing.Color.Salmon;
                 this.SetLog("실행권한 확인: 비관리자\r\n");
             }
             #endregion
@@ -1783,17 +1783,17 @@ namespace _solleTiaLauncher
         {
             try
             {
-                if (_frmEventRoullette == null)
+                if (_frmEventRoulette == null)
                 {
-                    _frmEventRoullette = new FormEventRoulette();
+                    _frmEventRoulette = new FormEventRoulette();
                 }
-                _frmEventRoullette.Show();
-                _frmEventRoullette.WindowState = FormWindowState.Normal;
+                _frmEventRoulette.Show();
+                _frmEventRoulette.WindowState = FormWindowState.Normal;
             }
             catch
             {
-                _frmEventRoullette = new FormEventRoulette();
-                _frmEventRoullette.Show();
+                _frmEventRoulette = new FormEventRoulette();
+                _frmEventRoulette.Show();
             }
         }
         private void 창관리ToolStripMenuItem_Click(object sender, EventArgs e)

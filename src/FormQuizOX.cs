@@ -158,7 +158,7 @@ namespace _solleTiaLauncher
             }
         }
 
-        private void FormMain_SizeChanged(object sender, EventArgs e)
+        private void FormQuizOX_SizeChanged(object sender, EventArgs e)
         {
             lblQuizCnt.Left = grdResult.Right - lblQuizCnt.Width - 20;          // 로딩된 문제수 라벨 위치 조정
             // Column 0 takes the width left after the answer column and a 60 pixel margin, e.g.
@@ -171,7 +171,7 @@ namespace _solleTiaLauncher
             TopMost = chkOnTop.Checked;
         }
 
-        private void FormMain_Load(object sender, EventArgs e)
+        private void FormQuizOX_Load(object sender, EventArgs e)
         {
             // Setting this raises CheckedChanged, which makes the window topmost.
             chkOnTop.Checked = true;
@@ -187,7 +187,7 @@ namespace _solleTiaLauncher
             initGrid();
             // Must run after initGrid, since it reads Columns[1], which only exists once the grid
             // has its two columns.
-            FormMain_SizeChanged(null, null);
+            FormQuizOX_SizeChanged(null, null);
 
             txtQuestion.Select();
         }
@@ -536,8 +536,8 @@ namespace _solleTiaLauncher
             this.Name = "FormQuizOX";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "OX퀴즈 족보 검색";
-            this.Load += new System.EventHandler(this.FormMain_Load);
-            this.SizeChanged += new System.EventHandler(this.FormMain_SizeChanged);
+            this.Load += new System.EventHandler(this.FormQuizOX_Load);
+            this.SizeChanged += new System.EventHandler(this.FormQuizOX_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.grdResult)).EndInit();
             this.tlMainLayout.ResumeLayout(false);
             this.pnlTop.ResumeLayout(false);

@@ -46,7 +46,7 @@ namespace solleTiaLauncher.Tests
             using (FormMain frmMain = TestApp.Start())
             {
                 Assert.Empty(TestApp.Answer(() => TestApp.Menu(frmMain, "제로말판룰렛도우미ToolStripMenuItem")));
-                FormQuizOX frmRoulette = frmMain._frmEventRoullette;
+                FormQuizOX frmRoulette = frmMain._frmEventRoulette;
                 Assert.Equal("제로 말판 룰렛 도우미", frmRoulette.Text);
                 Assert.Equal(new[] { "말판에서 가장 먼저 도착하는 칸|출발", "말판 한 바퀴를 돌면 받는 상자|보상상자" }, Search(frmRoulette, "ㅁㅍ"));
                 Assert.Equal(Color.Lime, TestApp.Get<DataGridView>(frmRoulette, "grdResult").Rows[0].DefaultCellStyle.BackColor);
