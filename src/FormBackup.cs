@@ -251,7 +251,7 @@ namespace _solleTiaLauncher
                                 iu.SetIniValue(category + "KIND", item, rk.GetValueKind(item).ToString());
                             }
                             rk.Close();
-                            encodeBytes = System.Text.Encoding.Default.GetBytes(string.Format("solletiaRegBackup.ini"));
+                            encodeBytes = System.Text.Encoding.Default.GetBytes("solletiaRegBackup.ini");
                             strEncoding = System.Text.Encoding.GetEncoding("IBM437").GetString(encodeBytes);
                             zip.AddEntry(strEncoding, File.ReadAllBytes(strResgistryFileName));
                         }
@@ -421,7 +421,6 @@ namespace _solleTiaLauncher
                         // archive made without a registry dump skips this step.
                         if (System.IO.File.Exists(szResgistryFileName))
                         {
-                            iniUtil iu = new iniUtil(szResgistryFileName);
                             SetKeys(szResgistryFileName, "REGBACKUP");
                             File.Delete(szResgistryFileName);
                         }

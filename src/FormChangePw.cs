@@ -31,7 +31,7 @@ namespace _solleTiaLauncher
                 iniUtil iniUtil = new iniUtil(Config.INI_PATH);
                 // The password is stored encrypted under section "C", key "U" of INI_PATH. Code
                 // that reads the start password must use the same section and key.
-                iniUtil.SetIniValue("C", "U", _frmMain.AESEncrypt256(this.txtChangePw.Text.ToString()));
+                iniUtil.SetIniValue("C", "U", _frmMain.AESEncrypt256(this.txtChangePw.Text));
                 MessageBox.Show("실행 비밀번호가 변경 되었습니다.");
             }
             else

@@ -462,7 +462,6 @@ namespace _solleTiaLauncher
 
             //set the content 
             mm.Body = "82노기 버그리포팅:";
-            string arrows = new string(new char[] {'←', '↑', '→', '↓'});
             mm.Body += Environment.NewLine + strBody;
             mm.BodyEncoding = Encoding.UTF8;
             mm.Subject = "[82노기 버그리포트] " + DateTime.Now.ToString("yyyyMMdd HH:mm:sss") + strSenderEmail;
@@ -931,8 +930,8 @@ namespace _solleTiaLauncher
                         strEncCnt = "0";
                         SetLog("(아이디정보 없음)..");
                     }
-                    int nLoginCnt = 0;
-                    nLoginCnt = int.TryParse(strEncCnt, out nLoginCnt) ? nLoginCnt : 0;
+                    int nLoginCnt;
+                    int.TryParse(strEncCnt, out nLoginCnt);
                     for (int i = 0; i < nLoginCnt; i++)
                     {
                         Config.ST_ACCOUNT stAccount = new Config.ST_ACCOUNT();
@@ -952,7 +951,7 @@ namespace _solleTiaLauncher
                                 break;
                         }
                         string strFitWindow = AESDecrypt256(iniFile.GetIniValue(i.ToString(), "5").Trim());
-                        stAccount.FitWindow = (strFitWindow.Equals("1") ? 1 : 0) == 1;
+                        stAccount.FitWindow = strFitWindow.Equals("1");
                         Config.ACCOUNT_LIST.Add(stAccount);
                     }
                 }
@@ -1085,7 +1084,6 @@ namespace _solleTiaLauncher
                     wbMain.Document.Body.All["mid"].SetAttribute("value", _stAccount.ID);
                     wbMain.Document.Body.All["mpw"].InvokeMember("click");
                     wbMain.Document.Body.All["mpw"].SetAttribute("value", _stAccount.PW);
-                    string strWindowTitle = string.IsNullOrEmpty(_stAccount.WindowName) ? "마비노기" : _stAccount.WindowName;
                     wbMain.Document.InvokeScript("MabinogiLogin");
                 }
                 else if (Config.ID_TYPE.EmailID == _stAccount.IdType)
@@ -1096,7 +1094,6 @@ namespace _solleTiaLauncher
                     wbMain.Document.Body.All["npw"].InvokeMember("click");
                     wbMain.Document.Body.All["npw"].Focus();
                     wbMain.Document.Body.All["npw"].SetAttribute("value", _stAccount.PW);
-                    string strWindowTitle = string.IsNullOrEmpty(_stAccount.WindowName) ? "마비노기" : _stAccount.WindowName;
                     wbMain.Document.InvokeScript("NexonLogin");
                 }
             }
@@ -1552,7 +1549,7 @@ namespace _solleTiaLauncher
                                             }
                                             SetLog("아이디 타입 선택>");
                                             this._LoginState = LOGIN_STATE._3_SelectIdType;
-                                            ClickIdType((this._stAccount.IdType == Config.ID_TYPE.MabiID ? true : false));
+                                            ClickIdType(this._stAccount.IdType == Config.ID_TYPE.MabiID);
                                         }
                                         catch
                                         {
@@ -1578,7 +1575,6 @@ namespace _solleTiaLauncher
                                     wbMain.Document.Body.All["id"].SetAttribute("value", this._stAccount.ID);
                                     wbMain.Document.Body.All["pw"].InvokeMember("click");
                                     wbMain.Document.Body.All["pw"].SetAttribute("value", this._stAccount.PW);
-                                    string strWindowTitle = string.IsNullOrEmpty(_stAccount.WindowName) ? "마비노기" : _stAccount.WindowName;
                                     wbMain.Document.InvokeScript("nclks", new object[] { "'log.login'", "this,event" });
 
                                     foreach (HtmlElement topElm in (wbMain.Document.Body.All["frmNIDLogin"].All))
@@ -1614,7 +1610,6 @@ namespace _solleTiaLauncher
                                 if (xPos > 0)
                                 {
                                     SetLog("캡챠입력 요구됨>");
-                                    string strImageUrl = wbMain.Document.GetElementById("c_common_clogin_botcaptcha_CaptchaImage").GetAttribute("SRC");
                                     wbMain.Document.GetElementById("c_common_clogin_botcaptcha_CaptchaImage").ScrollIntoView(true);
                                     this.HideCaptchaInput(false);
                                     break;

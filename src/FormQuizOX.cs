@@ -116,7 +116,6 @@ namespace _solleTiaLauncher
                     grdResult.Rows[rowIdx].DefaultCellStyle.BackColor = bg;
 
                     // OX퀴즈용: 정답이 문제 뒷부분에 부정어가 포함되어 있을때 시각적으로 강조하기
-                    int strLen = QUIZ[idx].HINT.Length;
                     // The four ending checks are independent and apply the same style, so a text
                     // matching more than one is still styled once.
                     if (QUIZ[idx].HINT.EndsWith("없다", StringComparison.Ordinal))
@@ -275,8 +274,6 @@ namespace _solleTiaLauncher
         private string divjaso(string hanChar)
         {
             string Charjaso1 = "ㄱㄲㄴㄷㄸㄹㅁㅂㅃㅅㅆㅇㅈㅉㅊㅋㅌㅍㅎ";
-            string Charjaso2 = "ㅏㅐㅑㅒㅓㅔㅕㅖㅗㅘㅙㅚㅛㅜㅝㅞㅟㅠㅡㅢㅣ";
-            string Charjaso3 = " ㄱㄲㄳㄴㄵㄶㄷㄹㄺㄻㄼㄽㄾㄿㅀㅁㅂㅄㅅㅆㅇㅈㅊㅋㅌㅍㅎ";
 
             ushort HanStart = 0xAC00;    // 분리초기화
             ushort HanEnd = 0xD7A3;     // 분리끝값.
